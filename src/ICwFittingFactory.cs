@@ -1,0 +1,17 @@
+using SYRAVIK;
+namespace SelviZa.CloudWorx.Interface
+{
+	public class ICwFittingFactory : ICwFactory
+	{
+		public static int Id()
+		{
+			return Module1.akx();
+		}
+
+		/// <summary>
+		/// A fixed string that callers can use to tell this factory apart from the others.
+		/// </summary>
+		public override string Name { get { return "Fitting"; } }
+
+	}
+}

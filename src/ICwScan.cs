@@ -1,0 +1,70 @@
+using System;
+using SYRAVIK;
+namespace SelviZa.CloudWorx.Interface
+{
+	public class ICwScan : ICwObject
+	{
+		/// <summary>
+		/// If Attach throws, the flag stays false and Dispose(true) runs before the exception
+		/// leaves the constructor.
+		/// </summary>
+		public unsafe ICwScan(CwInterfaceWrapper* obj)
+		{
+			bool disposed = false;
+			try
+			{
+				Attach(obj);
+				disposed = true; ;
+			}
+			finally
+			{
+				if (!disposed) //check if the contructor is failed.
+					Dispose(true);
+			};
+		}
+
+		public ICwScan()
+		{
+		}
+
+		/// <summary>
+		/// A 64-bit count, so scans larger than int.MaxValue points are not truncated.
+		/// </summary>
+		public unsafe long NumberOfPoints
+		{
+			get
+			{
+				long result = Module1.awa((CwScan*)Get());
+				// Keeps this wrapper reachable until the native call returns, so a finalizer
+				// cannot release the object during the call.
+				GC.KeepAlive(this);
+				return result;
+			}
+		}
+
+		public unsafe bool IsVisible
+		{
+			get
+			{
+				bool result = Module1.awd((CwScan*)Get());
+				GC.KeepAlive(this);
+				return result;
+			}
+		}
+
+		public unsafe bool IsUnified
+		{
+			get
+			{
+				bool result = Module1.awe((CwScan*)Get());
+				GC.KeepAlive(this);
+				return result;
+			}
+		}
+
+		public static int Id()
+		{
+			return Module1.avy();
+		}
+	}
+}

@@ -1,0 +1,41 @@
+using SYRAVIK;
+
+namespace SelviZa.CloudWorx.Interface
+{
+    public class ICwSession : ICwObject
+    {
+        /// <summary>
+        /// If Attach throws, the flag stays false and Dispose(true) runs before the exception
+        /// leaves the constructor.
+        /// </summary>
+        public unsafe ICwSession(CwInterfaceWrapper* obj)
+        {
+            bool disposed = false;
+            try
+            {
+                Attach(obj);
+                disposed = true; ;
+            }
+            finally
+            {
+                if (!disposed) //check if the contructor is failed.
+                    Dispose(true);
+            };
+        }
+
+        public ICwSession()
+        {
+        }
+        public void Shutdown()
+        {
+        }
+
+        /// <summary>
+        /// Static, so it can be read without an instance of the session.
+        /// </summary>
+        public static int Id()
+        {
+            return Module1.aho();
+        }
+    }
+}

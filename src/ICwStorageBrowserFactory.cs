@@ -1,0 +1,16 @@
+using SYRAVIK;
+namespace SelviZa.CloudWorx.Interface
+{
+	public class ICwStorageBrowserFactory : ICwFactory
+	{
+		public static int Id()
+		{
+			return Module1.xj();
+		}
+
+		/// <summary>
+		/// A fixed string that callers can use to tell this factory apart from the others.
+		/// </summary>
+		public override string Name { get { return "StorageBrowser"; } }
+	}
+}

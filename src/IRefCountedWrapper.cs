@@ -1,0 +1,60 @@
+using System;
+using SYRAVIK;
+namespace SelviZa.CloudWorx.Interface
+{
+    unsafe public partial class IRefCountedWrapper : IDisposable
+	{
+		/// <summary>
+		/// Stays null until a native object is set; Get returns it unchanged.
+		/// </summary>
+		private unsafe CwRefCountable* _Object;
+
+        protected unsafe IRefCountedWrapper()
+		{
+            _Object = (CwRefCountable*)0;
+		}
+
+        public unsafe CwRefCountable* Get()
+        {
+            return _Object;
+        }
+
+        /// <summary>
+        /// The hash is the pointer cut down to int, so two objects can share a hash. An empty
+        /// wrapper hashes to 0.
+        /// </summary>
+        public override int GetHashCode()
+        {
+            CwRefCountable* obj = _Object;
+            if (obj == null)
+                return 0;
+            return (int)(IntPtr)obj;
+        }
+
+        /// <summary>
+        /// This attribute lets a corrupted-state exception thrown during native release be caught
+        /// here rather than ending the process.
+        /// </summary>
+        [System.Runtime.ExceptionServices.HandleProcessCorruptedStateExceptions]
+        protected virtual void Dispose(bool disposing)
+        {
+            // Explicit disposal and finalization go through different release routines.
+            if (disposing)
+            {
+                axq();
+            }
+            else
+            {
+                axp();
+            }
+        }
+
+        public void Dispose()
+        {
+            Dispose(true);
+            GC.SuppressFinalize(this);
+            // Keeps the wrapper alive until the release has finished.
+            GC.KeepAlive(this);
+        }
+    }
+}
