@@ -15,10 +15,44 @@ namespace SelviZa.CloudWorx.Interface
         {
             _Object = (SYRAVIK.CwInterfaceWrapper*)0;
         }
+        public unsafe ICwObject(SYRAVIK.CwInterfaceWrapper* obj)
+        {
+            Attach(obj);
+        }
+        ~ICwObject()
+        {
+            Dispose(false);
+        }
         public unsafe static ICwObject CreateObject(SYRAVIK.CwInterfaceWrapper* obj)
         {
             return new ICwObject(obj);
         }
+        /// <summary>
+        /// Like INativeWrapper.Attach, an object the wrapper already holds is released first.
+        /// </summary>
+        unsafe public void Attach(SYRAVIK.CwInterfaceWrapper* obj)
+        {
+            OnDispose();
+            _Object = obj;
+        }
+
+        /// <summary>
+        /// Releases the attached object once; the pointer is reset, so releasing twice does nothing.
+        /// </summary>
+        private unsafe void OnDispose()
+        {
+            if (_Object != null)
+            {
+                Module1.axr(_Object);
+                _Object = (SYRAVIK.CwInterfaceWrapper*)0;
+            }
+        }
+
+        private void OnFinalize()
+        {
+            OnDispose();
+        }
+
         unsafe public SYRAVIK.CwInterfaceWrapper* Get()
         {
             return _Object;

@@ -26,8 +26,13 @@ namespace SelviZa.CloudWorx.Interface
         public ICwSession()
         {
         }
-        public void Shutdown()
+        /// <summary>
+        /// Ends the engine's session; the engine then releases every object it holds.
+        /// </summary>
+        public unsafe void Shutdown()
         {
+            Module1.ahp((SYRAVIK.CwSession*)Get());
+            System.GC.KeepAlive(this);
         }
 
         /// <summary>

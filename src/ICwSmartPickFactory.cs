@@ -5,6 +5,14 @@ namespace SelviZa.CloudWorx.Interface
 	/// </summary>
 	public class ICwSmartPickFactory : ICwFactory
 	{
+		/// <summary>
+		/// Get the interface Id
+		/// </summary>
+		public new static int Id()
+		{
+			return Module1.arb();
+		}
+
 		#region Properties
 
 		/// <summary>

@@ -60,6 +60,16 @@ namespace SelviZa.CloudWorx.Interface
             _Object = obj;
         }
 
+        private void Release()
+        {
+            Module1.axr(_Object);
+        }
+
+        ~INativeWrapper()
+        {
+            Dispose(false);
+        }
+
         public void* Get()
         {
             return _Object;

@@ -14,6 +14,41 @@ namespace SelviZa.CloudWorx.Interface
             _Object = (CwRefCountable*)0;
 		}
 
+        ~IRefCountedWrapper()
+        {
+            Dispose(false);
+        }
+
+        /// <summary>
+        /// An object the wrapper already holds is released before the new one is stored.
+        /// </summary>
+        public unsafe void Attach(CwRefCountable* obj)
+        {
+            axq();
+            _Object = obj;
+        }
+
+        /// <summary>
+        /// Dispose path: releases the native object once; the pointer is reset, so a second call
+        /// does nothing.
+        /// </summary>
+        private unsafe void axq()
+        {
+            if (_Object != null)
+            {
+                Module1.axr(_Object);
+                _Object = (CwRefCountable*)0;
+            }
+        }
+
+        /// <summary>
+        /// Finalizer path: the same release, run on the finalizer thread.
+        /// </summary>
+        private void axp()
+        {
+            axq();
+        }
+
         public unsafe CwRefCountable* Get()
         {
             return _Object;

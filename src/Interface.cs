@@ -116,6 +116,13 @@ namespace SelviZa.CloudWorx.Interface
     }
 
     /// <summary>
+    /// A tesselation made of points.
+    /// </summary>
+    public interface ICwPointTesselation
+    {
+    }
+
+    /// <summary>
     /// Adds points and segments by integer index; the native tesselation receives the index values
     /// as given.
     /// </summary>

@@ -47,6 +47,12 @@ namespace SYRAVIK
         }
     }
 }
+namespace SelviZa.CloudWorx.Foundation
+{
+}
+namespace SelviZa.CloudWorx.CoClass.QI
+{
+}
 namespace SelviZa.CloudWorx.CoClass
 {
     using SYRAVIK;
