@@ -271,40 +271,42 @@ namespace SelviZa.CloudWorx.Interface
             CwDouble3D[] values = new CwDouble3D[2];
             values[0] = p_b.Min;
             values[1] = p_b.Max;
+            // Only p_b's Min (i == 0) can raise the running Min, and only its Max (i == 1) can lower
+            // the running Max.
             for (Int32 i = 0; i < values.Length; ++i)
             {
                 CwDouble3D corner = values[i];
 
                 x = corner.X;
-                if (x > minX)
+                if (i == 0 && x > minX)
                 {
                     minX = x;
                 }
 
-                if (x < maxX)
+                if (i == 1 && x < maxX)
                 {
                     maxX = x;
                 }
 
                 y = corner.Y;
-                if (y > minY)
+                if (i == 0 && y > minY)
                 {
                     minY = y;
                 }
 
 
-                if (y < maxY)
+                if (i == 1 && y < maxY)
                 {
                     maxY = y;
                 }
 
                 z = corner.Z;
-                if (z > minZ)
+                if (i == 0 && z > minZ)
                 {
                     minZ = z;
                 }
 
-                if (z < maxZ)
+                if (i == 1 && z < maxZ)
                 {
                     maxZ = z;
                 }
