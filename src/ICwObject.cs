@@ -15,7 +15,7 @@ namespace SelviZa.CloudWorx.Interface
         {
             _Object = (SYRAVIK.CwInterfaceWrapper*)0;
         }
-        public unsafe ICwObject(SYRAVIK.CwInterfaceWrapper* obj)
+        protected unsafe ICwObject(SYRAVIK.CwInterfaceWrapper* obj)
         {
             Attach(obj);
         }
