@@ -184,29 +184,30 @@ internal static unsafe class Module1
     {
         MemoryStream stream = new MemoryStream();
         BinaryWriter writer = new BinaryWriter(stream);
-        foreach (string name in new[] { "Point", "Intensity", "Color", "Normal" })
+        if (properties.HasFlag(SYRAVIK.PropertyMask.Point))
         {
-            if (!properties.HasFlag(Enum.Parse<SYRAVIK.PropertyMask>(name)))
-            {
-                continue;
-            }
-            if (name == "Intensity")
-            {
-                writer.Write(Engine.Value<float>(point, name));
-            }
-            else if (name == "Color")
-            {
-                writer.Write(Engine.Value<int>(point, name));
-            }
-            else
-            {
-                CwDouble3D vector = Engine.Value<CwDouble3D>(point, name);
-                writer.Write(vector.X);
-                writer.Write(vector.Y);
-                writer.Write(vector.Z);
-            }
+            Write(writer, Engine.Value<CwDouble3D>(point, "Point"));
+        }
+        if (properties.HasFlag(SYRAVIK.PropertyMask.Intensity))
+        {
+            writer.Write(Engine.Value<float>(point, "Intensity"));
+        }
+        if (properties.HasFlag(SYRAVIK.PropertyMask.Color))
+        {
+            writer.Write(Engine.Value<int>(point, "Color"));
+        }
+        if (properties.HasFlag(SYRAVIK.PropertyMask.Normal))
+        {
+            Write(writer, Engine.Value<CwDouble3D>(point, "Normal"));
         }
         return stream.ToArray();
+    }
+
+    private static void Write(BinaryWriter writer, CwDouble3D vector)
+    {
+        writer.Write(vector.X);
+        writer.Write(vector.Y);
+        writer.Write(vector.Z);
     }
 
     internal static ulong uo(CwArray* array) { return Engine.Get<ulong>(array, "Length"); }
