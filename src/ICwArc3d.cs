@@ -51,7 +51,7 @@ namespace SelviZa.CloudWorx.Interface
         {
             get
             {
-                Double temp = NativeMethods.Arc3dGetEndAngle((SYRAVIK.CwArc3d*)Get());
+                Double temp = NativeMethods.Arc3dGetSweepAngle((SYRAVIK.CwArc3d*)Get());
                 GC.KeepAlive(this);
 
                 return temp;

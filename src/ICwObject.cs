@@ -28,11 +28,13 @@ namespace SelviZa.CloudWorx.Interface
             return new ICwObject(obj);
         }
         /// <summary>
-        /// Like INativeWrapper.Attach, an object the wrapper already holds is released first.
+        /// Like INativeWrapper.Attach, an object the wrapper already holds is released first, unless
+        /// it is the one attached again.
         /// </summary>
         unsafe public void Attach(SYRAVIK.CwInterfaceWrapper* obj)
         {
-            OnDispose();
+            if (_Object != obj)
+                OnDispose();
             _Object = obj;
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.InteropServices;
 using SYRAVIK;
 namespace SelviZa.CloudWorx.Interface
 {
@@ -29,7 +30,7 @@ namespace SelviZa.CloudWorx.Interface
 
 		public unsafe void RegisterCallback(SelviZa.CloudWorx.Interface.ICwProgressUpdaterSink p_sink)
 		{
-			Module1.amg((CwProgressMonitor*)Get(), (0L));
+			Module1.amg((CwProgressMonitor*)Get(), p_sink == null ? 0L : GCHandle.ToIntPtr(GCHandle.Alloc(p_sink)).ToInt64());
 			GC.KeepAlive(this);
 		}
 

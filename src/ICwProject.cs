@@ -118,7 +118,7 @@ namespace SelviZa.CloudWorx.Interface
 		public unsafe ICwProgressUpdaterSink ProgressCallback 
 		{set 
 		{
-			Module1.aol((SYRAVIK.CwProject*)Get(), 0L);
+			Module1.aol((SYRAVIK.CwProject*)Get(), value == null ? 0L : GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToInt64());
 			GC.KeepAlive(this);
 		}}
 	}

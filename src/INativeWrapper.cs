@@ -49,11 +49,10 @@ namespace SelviZa.CloudWorx.Interface
 
         /// <summary>
         /// Any previously attached object is released before the new one is stored, so one wrapper
-        /// never holds two objects. Attaching the object it already holds releases that object
-        /// first.
+        /// never holds two objects. Attaching the object it already holds keeps it.
         /// </summary>
         public void Attach(void* obj)
-        {if (_Object != null)
+        {if (_Object != null && _Object != obj)
             {
                 Release();
             }

@@ -20,11 +20,13 @@ namespace SelviZa.CloudWorx.Interface
         }
 
         /// <summary>
-        /// An object the wrapper already holds is released before the new one is stored.
+        /// An object the wrapper already holds is released before the new one is stored, unless it is
+        /// the one attached again.
         /// </summary>
         public unsafe void Attach(CwRefCountable* obj)
         {
-            axq();
+            if (_Object != obj)
+                axq();
             _Object = obj;
         }
 

@@ -235,7 +235,7 @@ namespace SelviZa.CloudWorx.Interface
         // MiterCount
         public int MiterCount { get { int arg_ret = interop.CloudWorx.Interface.ICwElbow.get_MiterCount((interface_SYRAVIK.CwElbow*)Get()); GC.KeepAlive(this); return arg_ret; } }
         // EndAngle
-        public double EndAngle { get { double arg_ret = interop.CloudWorx.Interface.ICwElbow.get_SweepAngle((interface_SYRAVIK.CwElbow*)Get()); GC.KeepAlive(this); return arg_ret; } }
+        public double EndAngle { get { double arg_ret = interop.CloudWorx.Interface.ICwElbow.get_EndAngle((interface_SYRAVIK.CwElbow*)Get()); GC.KeepAlive(this); return arg_ret; } }
         // SweepAngle
         public double SweepAngle { get { double arg_ret = interop.CloudWorx.Interface.ICwElbow.get_SweepAngle((interface_SYRAVIK.CwElbow*)Get()); GC.KeepAlive(this); return arg_ret; } }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.InteropServices;
 using SelviZa.CloudWorx.Interface;
 using SelviZa.CloudWorx.Interface.Native;
 using SYRAVIK;
@@ -6,6 +7,21 @@ using Xunit;
 
 namespace SelviZa.CloudWorx.Interface.Tests
 {
+    internal sealed class ProgressSink : ICwProgressUpdaterSink
+    {
+        /// <summary>
+        /// The sink behind the handle that a wrapper left in the engine; the handle is then freed,
+        /// as the engine frees it when it drops the callback.
+        /// </summary>
+        internal static object HandedTo(IntPtr native, string name)
+        {
+            GCHandle handle = GCHandle.FromIntPtr((IntPtr)(long)NativeHost.Read(native, name));
+            object target = handle.Target;
+            handle.Free();
+            return target;
+        }
+    }
+
     public unsafe class PointDataTests
     {
         [Fact]
@@ -18,11 +34,12 @@ namespace SelviZa.CloudWorx.Interface.Tests
             project.HidePoints = true;
             project.CanPickPoints = true;
             project.UseCyRender = true;
-            project.ProgressCallback = null;
+            ProgressSink sink = new ProgressSink();
+            project.ProgressCallback = sink;
             Assert.True(project.ContentsChanged && project.HidePoints && project.CanPickPoints && project.HasVisualPoints);
             Assert.Equal(PropertyMask.Point | PropertyMask.Color, project.GetPropertyTypes());
             Assert.Equal(true, NativeHost.Read(native, "UseCyRender"));
-            Assert.Equal(0L, NativeHost.Read(native, "ProgressCallback"));
+            Assert.Same(sink, ProgressSink.HandedTo(native, "ProgressCallback"));
         }
 
         [Fact]

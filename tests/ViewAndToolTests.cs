@@ -170,11 +170,12 @@ namespace SelviZa.CloudWorx.Interface.Tests
         {
             IntPtr native = NativeHost.Create("CwProgressMonitor", new { State = ProgressState.Completed, FractionDone = 1.0 });
             using ICwProgressMonitor monitor = new ICwProgressMonitor((CwInterfaceWrapper*)native);
-            monitor.RegisterCallback(null);
+            ProgressSink sink = new ProgressSink();
+            monitor.RegisterCallback(sink);
             Assert.Equal(ProgressState.Completed, monitor.GetState());
             Assert.Equal(1.0, monitor.GetFractionDone());
             Assert.True(monitor.WaitOne(0));
-            Assert.Equal(0L, NativeHost.Read(native, "Callback"));
+            Assert.Same(sink, ProgressSink.HandedTo(native, "Callback"));
         }
 
         [Fact]

@@ -69,10 +69,19 @@ namespace SelviZa.CloudWorx.Interface.Tests
             ICwTriStrip strip = new ICwTriStrip();
             strip.Attach((CwRefCountable*)NativeHost.Create("CwTriStrip"));
             strip.Attach((CwRefCountable*)NativeHost.Create("CwTriStrip"));
-            Assert.Equal(before + 2, NativeHost.ObjectCount);
+            ICwImportCoe import = new ICwImportCoe();
+            import.Attach((void*)NativeHost.Create("CwImportCoe"));
+            Assert.Equal(before + 3, NativeHost.ObjectCount);
+
+            // Attaching the object a wrapper already holds keeps it.
+            camera.Attach(camera.Get());
+            strip.Attach(strip.Get());
+            import.Attach(import.Get());
+            Assert.Equal(before + 3, NativeHost.ObjectCount);
             Assert.Equal(2, camera.Width);
             camera.Dispose();
             strip.Dispose();
+            import.Dispose();
             Assert.Equal(before, NativeHost.ObjectCount);
         }
 
