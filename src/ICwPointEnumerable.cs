@@ -9,17 +9,17 @@ namespace SelviZa.CloudWorx.Interface
 		/// </summary>
 		public unsafe ICwPointEnumerable(CwInterfaceWrapper* obj)
 		{
-			bool disposed = false;
+			bool attached = false;
 			try
 			{
 				Attach(obj);
-				disposed = true; ;
+				attached = true;
 			}
 			finally
 			{
-				if (!disposed) //check if the contructor is failed.
+				if (!attached)
 					Dispose(true);
-			};
+			}
 		}
 
 		public ICwPointEnumerable()
