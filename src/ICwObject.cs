@@ -13,7 +13,7 @@ namespace SelviZa.CloudWorx.Interface
         unsafe private SYRAVIK.CwInterfaceWrapper* _Object;
         protected unsafe ICwObject()
         {
-            _Object = (SYRAVIK.CwInterfaceWrapper*)0;
+            _Object = null;
         }
         protected unsafe ICwObject(SYRAVIK.CwInterfaceWrapper* obj)
         {
@@ -46,7 +46,7 @@ namespace SelviZa.CloudWorx.Interface
             if (_Object != null)
             {
                 Module1.axr(_Object);
-                _Object = (SYRAVIK.CwInterfaceWrapper*)0;
+                _Object = null;
             }
         }
 

@@ -18,7 +18,7 @@ namespace SelviZa.CloudWorx.Interface
 
         protected unsafe INativeWrapper()
 		{
-            _Object = (void*)0;
+            _Object = null;
 			// Currently protected because pseudo abstract.
 		}
 
@@ -30,7 +30,7 @@ namespace SelviZa.CloudWorx.Interface
         {if (_Object != null)
             {
                 Release();
-                _Object = (void*)0;
+                _Object = null;
             }
         }
 
@@ -42,7 +42,7 @@ namespace SelviZa.CloudWorx.Interface
         {if (_Object != null)
             {
                 Release();
-                _Object = (void*)0;
+                _Object = null;
             }
             GC.SuppressFinalize(this);
         }

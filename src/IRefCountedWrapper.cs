@@ -11,7 +11,7 @@ namespace SelviZa.CloudWorx.Interface
 
         protected unsafe IRefCountedWrapper()
 		{
-            _Object = (CwRefCountable*)0;
+            _Object = null;
 		}
 
         ~IRefCountedWrapper()
@@ -26,7 +26,7 @@ namespace SelviZa.CloudWorx.Interface
         public unsafe void Attach(CwRefCountable* obj)
         {
             if (_Object != obj)
-                axq();
+                OnDispose();
             _Object = obj;
         }
 
@@ -34,21 +34,21 @@ namespace SelviZa.CloudWorx.Interface
         /// Dispose path: releases the native object once; the pointer is reset, so a second call
         /// does nothing.
         /// </summary>
-        private unsafe void axq()
+        private unsafe void OnDispose()
         {
             if (_Object != null)
             {
                 Module1.axr(_Object);
-                _Object = (CwRefCountable*)0;
+                _Object = null;
             }
         }
 
         /// <summary>
         /// Finalizer path: the same release, run on the finalizer thread.
         /// </summary>
-        private void axp()
+        private void OnFinalize()
         {
-            axq();
+            OnDispose();
         }
 
         public unsafe CwRefCountable* Get()
@@ -78,11 +78,11 @@ namespace SelviZa.CloudWorx.Interface
             // Explicit disposal and finalization go through different release routines.
             if (disposing)
             {
-                axq();
+                OnDispose();
             }
             else
             {
-                axp();
+                OnFinalize();
             }
         }
 
