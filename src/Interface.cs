@@ -25,9 +25,9 @@ namespace SelviZa.CloudWorx.Interface
                 // The pointer is read before the call, so KeepAlive below holds the wrapper
                 // reachable until the native call returns; otherwise a finalizer could release the
                 // native strip mid-call.
-                int num = Module1.vl((SYRAVIK.CwLineStrip*) this.Get());
+                int result = Module1.vl((SYRAVIK.CwLineStrip*) this.Get());
                 GC.KeepAlive(this);
-                return num;
+                return result;
             }
         }
 
@@ -39,17 +39,17 @@ namespace SelviZa.CloudWorx.Interface
         {
             get
             {
-                int num = Module1.vm((SYRAVIK.CwLineStrip*) this.Get(), index);
+                int result = Module1.vm((SYRAVIK.CwLineStrip*) this.Get(), index);
                 GC.KeepAlive(this);
-                return num;
+                return result;
             }
         }
 
         public unsafe int Vertex(int index)
         {
-            int num = Module1.vm((SYRAVIK.CwLineStrip*) this.Get(), index);
+            int result = Module1.vm((SYRAVIK.CwLineStrip*) this.Get(), index);
             GC.KeepAlive(this);
-            return num;
+            return result;
         }
 
         public unsafe void AddVertex(int vertex)
@@ -72,9 +72,9 @@ namespace SelviZa.CloudWorx.Interface
         {
             get
             {
-                int num = Module1.vn((SYRAVIK.CwTriStrip*) this.Get());
+                int result = Module1.vn((SYRAVIK.CwTriStrip*) this.Get());
                 GC.KeepAlive(this);
-                return num;
+                return result;
             }
         }
 
@@ -85,9 +85,9 @@ namespace SelviZa.CloudWorx.Interface
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                bool flag = Module1.vo((SYRAVIK.CwTriStrip*) this.Get());
+                bool result = Module1.vo((SYRAVIK.CwTriStrip*) this.Get());
                 GC.KeepAlive(this);
-                return flag;
+                return result;
             }
         }
 
@@ -95,17 +95,17 @@ namespace SelviZa.CloudWorx.Interface
         {
             get
             {
-                int num = Module1.vp((SYRAVIK.CwTriStrip*) this.Get(), index);
+                int result = Module1.vp((SYRAVIK.CwTriStrip*) this.Get(), index);
                 GC.KeepAlive(this);
-                return num;
+                return result;
             }
         }
 
         public unsafe int GetVertex(int index)
         {
-            int num = Module1.vp((SYRAVIK.CwTriStrip*) this.Get(), index);
+            int result = Module1.vp((SYRAVIK.CwTriStrip*) this.Get(), index);
             GC.KeepAlive(this);
-            return num;
+            return result;
         }
 
         public unsafe void AddVertex(int vertex)
@@ -167,9 +167,9 @@ namespace SelviZa.CloudWorx.Interface
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                bool flag = Module1.vr((SYRAVIK.CwTriTesselation*) this.Get());
+                bool result = Module1.vr((SYRAVIK.CwTriTesselation*) this.Get());
                 GC.KeepAlive(this);
-                return flag;
+                return result;
             }
             // Setter takes a one-byte bool to match the native getter's width.
             [param: MarshalAs(UnmanagedType.U1)]
@@ -204,9 +204,9 @@ namespace SelviZa.CloudWorx.Interface
 
         public unsafe int GetColorCode()
         {
-            int num = Module1.vu((SYRAVIK.CwGeometricObjInfo*) this.Get());
+            int result = Module1.vu((SYRAVIK.CwGeometricObjInfo*) this.Get());
             GC.KeepAlive(this);
-            return num;
+            return result;
         }
     }
 
@@ -223,9 +223,9 @@ namespace SelviZa.CloudWorx.Interface
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool IsEmpty()
         {
-            bool flag = Module1.vz((SYRAVIK.CwCalloutText*) this.Get());
+            bool result = Module1.vz((SYRAVIK.CwCalloutText*) this.Get());
             GC.KeepAlive(this);
-            return flag;
+            return result;
         }
     }
 
@@ -245,13 +245,13 @@ namespace SelviZa.CloudWorx.Interface
         /// </summary>
         public unsafe ICwHitObject(SYRAVIK.CwHitObject* iThis)
         {
-            bool flag = false;
+            bool attached = false;
             try
             {
                 // The size passed to new must match the size passed to delete below; both are 80.
                 SYRAVIK.CwHitObject* objectRef = (SYRAVIK.CwHitObject*) Module1.@new(80UL);
                 SYRAVIK.CwHitObject* hitObject;
-                bool flag2 = false;
+                bool built = false;
                 try
                 {
                     // If allocation returned null, null is attached and no native constructor
@@ -264,26 +264,26 @@ namespace SelviZa.CloudWorx.Interface
                     {
                         hitObject = null;
                     }
-                    flag2 = true;
+                    built = true;
                 }
                 finally
                 {
-                    // flag2 stays false only if the native constructor threw, so the raw block is
+                    // built stays false only if the native constructor threw, so the raw block is
                     // freed here; on success ownership passes to Attach.
-                    if (!flag2)
+                    if (!built)
                     {
-                        Module1.delete((void*) objectRef, 80UL);
+                        Module1.delete(objectRef, 80UL);
                     }
                 }
-                this.Attach((void*) hitObject);
+                this.Attach(hitObject);
                 GC.KeepAlive(this);
-                flag = true;
+                attached = true;
             }
             finally
             {
                 // Any failure after allocation disposes the partly built wrapper, so no
                 // half-attached native object stays alive.
-                if (!flag)
+                if (!attached)
                 {
                     base.Dispose(true);
                 }
@@ -295,12 +295,12 @@ namespace SelviZa.CloudWorx.Interface
         /// </summary>
         public unsafe ICwHitObject()
         {
-            bool flag = false;
+            bool attached = false;
             try
             {
                 SYRAVIK.CwHitObject* objectRef = (SYRAVIK.CwHitObject*) Module1.@new(80UL);
                 SYRAVIK.CwHitObject* hitObject;
-                bool flag2 = false;
+                bool built = false;
                 try
                 {
                     if (objectRef != null)
@@ -311,22 +311,22 @@ namespace SelviZa.CloudWorx.Interface
                     {
                         hitObject = null;
                     }
-                    flag2 = true;
+                    built = true;
                 }
                 finally
                 {
-                    if (!flag2)
+                    if (!built)
                     {
-                        Module1.delete((void*) objectRef, 80UL);
+                        Module1.delete(objectRef, 80UL);
                     }
                 }
-                this.Attach((void*) hitObject);
+                this.Attach(hitObject);
                 GC.KeepAlive(this);
-                flag = true;
+                attached = true;
             }
             finally
             {
-                if (!flag)
+                if (!attached)
                 {
                     base.Dispose(true);
                 }
@@ -346,17 +346,17 @@ namespace SelviZa.CloudWorx.Interface
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool HasHit()
         {
-            bool flag = Module1.wb((SYRAVIK.CwHitObject*) this.Get());
+            bool result = Module1.wb((SYRAVIK.CwHitObject*) this.Get());
             GC.KeepAlive(this);
-            return flag;
+            return result;
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
         public unsafe bool HasDirection()
         {
-            bool flag = Module1.wc((SYRAVIK.CwHitObject*) this.Get());
+            bool result = Module1.wc((SYRAVIK.CwHitObject*) this.Get());
             GC.KeepAlive(this);
-            return flag;
+            return result;
         }
 
         public enum SnapObjectType
