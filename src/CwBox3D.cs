@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 namespace SelviZa.CloudWorx.Interface
 {
     /// <summary>
-    /// Right-.angle box in space. Boxes follow the right-hand rule, which means:  Min.X <= Max.X,  
+    /// Right-angle box in space. Boxes follow the right-hand rule, which means:  Min.X <= Max.X,  
     /// Min.Y<=Max.Y, and Min.Z <= Max.Z. An empty box has all values of Min 
     /// set to positive and all values of Max set as negative.
     /// </summary>
@@ -33,9 +33,7 @@ namespace SelviZa.CloudWorx.Interface
         {
             get
             {
-                CwDouble3D result = new CwDouble3D((Max.X + Min.X) * 0.5, (Max.Y + Min.Y) * 0.5, (Max.Z + Min.Z) * 0.5);
-
-                return result;
+                return new CwDouble3D((Max.X + Min.X) * 0.5, (Max.Y + Min.Y) * 0.5, (Max.Z + Min.Z) * 0.5);
             }
         }
         /// <summary>
@@ -45,17 +43,14 @@ namespace SelviZa.CloudWorx.Interface
         {
             get
             {
-                CwDouble3D result = new CwDouble3D(Max.X - Min.X, Max.Y - Min.Y, Max.Z - Min.Z);
-
-                return result;
+                return new CwDouble3D(Max.X - Min.X, Max.Y - Min.Y, Max.Z - Min.Z);
             }
         }
         public Double Diagonal
         {
             get
             {
-                CwDouble3D size = Size;
-                return size.Length;
+                return Size.Length;
             }
         }
         /// <summary>
@@ -199,15 +194,7 @@ namespace SelviZa.CloudWorx.Interface
                 }
             }
 
-            CwDouble3D rhs_1 = new CwDouble3D(maxX, maxY, maxZ);
-            CwDouble3D lhs_1 = new CwDouble3D(minX, minY, minZ);
-            CwDouble3D rhs_0 = rhs_1;
-            CwDouble3D lhs_0 = lhs_1;
-            CwBox3D result;
-            result.Min = lhs_0;
-            result.Max = rhs_0;
-
-            return result;
+            return new CwBox3D(new CwDouble3D(minX, minY, minZ), new CwDouble3D(maxX, maxY, maxZ));
         }
 
         /// <summary>
@@ -219,8 +206,7 @@ namespace SelviZa.CloudWorx.Interface
         {
             if (p_scale <= 0.0)
             {
-                CwBox3D result = new CwBox3D();
-                return result;
+                return new CwBox3D();
             }
 
             if (p_scale == 1.0)
@@ -228,15 +214,9 @@ namespace SelviZa.CloudWorx.Interface
                 return p_a;
             }
 
-            CwDouble3D rhs_1 = new CwDouble3D(p_a.Max.X * p_scale, p_a.Max.Y * p_scale, p_a.Max.Z * p_scale);
-            CwDouble3D lhs_1 = new CwDouble3D(p_a.Min.X * p_scale, p_a.Min.Y * p_scale, p_a.Min.Z * p_scale);
-            CwDouble3D rhs_0 = rhs_1;
-            CwDouble3D lhs_0 = lhs_1;
-            CwBox3D result2;
-            result2.Min = lhs_0;
-            result2.Max = rhs_0;
-
-            return result2;
+            CwDouble3D min = new CwDouble3D(p_a.Min.X * p_scale, p_a.Min.Y * p_scale, p_a.Min.Z * p_scale);
+            CwDouble3D max = new CwDouble3D(p_a.Max.X * p_scale, p_a.Max.Y * p_scale, p_a.Max.Z * p_scale);
+            return new CwBox3D(min, max);
         }
 
         /// <summary>
@@ -312,15 +292,7 @@ namespace SelviZa.CloudWorx.Interface
                 }
             }
 
-            CwDouble3D rhs_1 = new CwDouble3D(maxX, maxY, maxZ);
-            CwDouble3D lhs_1 = new CwDouble3D(minX, minY, minZ);
-            CwDouble3D rhs_0 = rhs_1;
-            CwDouble3D lhs_0 = lhs_1;
-            CwBox3D result;
-            result.Min = lhs_0;
-            result.Max = rhs_0;
-
-            return result;
+            return new CwBox3D(new CwDouble3D(minX, minY, minZ), new CwDouble3D(maxX, maxY, maxZ));
         }
     }
 }

@@ -70,8 +70,7 @@ namespace SelviZa.CloudWorx.Interface
         {
             get
             {
-                CwDouble3D result = new CwDouble3D(U, V, W);
-                return result;
+                return new CwDouble3D(U, V, W);
             }
         }
 
@@ -124,20 +123,9 @@ namespace SelviZa.CloudWorx.Interface
         /// </summary>
         public CwDouble3D Rotate(CwDouble3D vector)
         {
-            CwQuat4D tempQuat1;
-            CwQuat4D tempQuat2;
-            CwQuat4D resultQuat;
+            CwQuat4D vectorQuat = new CwQuat4D(vector.X, vector.Y, vector.Z, 0.0);
 
-            tempQuat1.U = vector.X;
-            tempQuat1.V = vector.Y;
-            tempQuat1.W = vector.Z;
-            tempQuat1.S = 0.0;
-
-            tempQuat2 = Inverse;
-
-            resultQuat = this * tempQuat1 * tempQuat2;
-
-            return resultQuat.Uvw;
+            return (this * vectorQuat * Inverse).Uvw;
         }
 
         override public String ToString()
@@ -151,14 +139,7 @@ namespace SelviZa.CloudWorx.Interface
         /// </summary>
         public override int GetHashCode()
         {
-            int i;
-            int hash;
-
-            i = U.GetHashCode();
-            hash = (V.GetHashCode() ^ i);
-            i = W.GetHashCode();
-
-            return (S.GetHashCode() ^ (i ^ hash));
+            return S.GetHashCode() ^ (W.GetHashCode() ^ (V.GetHashCode() ^ U.GetHashCode()));
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
@@ -179,44 +160,38 @@ namespace SelviZa.CloudWorx.Interface
         /// </summary>
         public static Int32 Compare(CwQuat4D p_a, CwQuat4D p_b)
         {
-            double value;
-
-            value = p_a.U;
-            if (value < p_b.U)
+            if (p_a.U < p_b.U)
             {
                 return -1;
             }
-            if (value > p_b.U)
+            if (p_a.U > p_b.U)
             {
                 return 1;
             }
 
-            value = p_a.V;
-            if (value < p_b.V)
+            if (p_a.V < p_b.V)
             {
                 return -1;
             }
-            if (value > p_b.V)
+            if (p_a.V > p_b.V)
             {
                 return 1;
             }
 
-            value = p_a.W;
-            if (value < p_b.W)
+            if (p_a.W < p_b.W)
             {
                 return -1;
             }
-            if (value > p_b.W)
+            if (p_a.W > p_b.W)
             {
                 return 1;
             }
 
-            value = p_a.S;
-            if (value < p_b.S)
+            if (p_a.S < p_b.S)
             {
                 return -1;
             }
-            if (value > p_b.S)
+            if (p_a.S > p_b.S)
             {
                 return 1;
             }
@@ -229,7 +204,7 @@ namespace SelviZa.CloudWorx.Interface
         {
             // This is exact floating-point equality with no tolerance, so values differing only by
             // rounding are unequal.
-            return ((p_a.U == p_b.U) && (p_a.V == p_b.V) && (p_a.W == p_b.W)) && (p_a.S == p_b.S) ? true : false;
+            return (p_a.U == p_b.U) && (p_a.V == p_b.V) && (p_a.W == p_b.W) && (p_a.S == p_b.S);
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
@@ -266,11 +241,10 @@ namespace SelviZa.CloudWorx.Interface
         {
             CwQuat4D result;
             result.S = quaternion1.S * quaternion2.S - quaternion1.Uvw.Dot(quaternion2.Uvw);
-            CwDouble3D vector = quaternion2.S * quaternion1.Uvw;
-            CwDouble3D vector2 = quaternion1.S * quaternion2.Uvw + vector + quaternion1.Uvw.Cross(quaternion2.Uvw);
-            result.U = vector2.X;
-            result.V = vector2.Y;
-            result.W = vector2.Z;
+            CwDouble3D uvw = quaternion1.S * quaternion2.Uvw + quaternion2.S * quaternion1.Uvw + quaternion1.Uvw.Cross(quaternion2.Uvw);
+            result.U = uvw.X;
+            result.V = uvw.Y;
+            result.W = uvw.Z;
             return result;
         }
 

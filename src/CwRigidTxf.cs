@@ -33,13 +33,7 @@ namespace SelviZa.CloudWorx.Interface
         {
             get
             {
-                CwRigidTxf result;
-                CwDouble3D p_translation = new CwDouble3D();
-                CwQuat4D p_rotation = new CwQuat4D(0.0, 0.0, 0.0, 1.0);
-                CwRigidTxf temp = new CwRigidTxf(p_translation, p_rotation);
-                result = temp;
-
-                return result;
+                return new CwRigidTxf(new CwDouble3D(), new CwQuat4D(0.0, 0.0, 0.0, 1.0));
             }
         }
 
@@ -53,13 +47,13 @@ namespace SelviZa.CloudWorx.Interface
             [return: MarshalAs(UnmanagedType.U1)]
             get
             {
-                return (Translation.IsZeroLength && Rotation.S == 1) ? true : false;
+                return Translation.IsZeroLength && Rotation.S == 1;
             }
         }
 
         override public String ToString()
         {
-            return String.Format("T({0}) R({1})", Translation, (Rotation));
+            return String.Format("T({0}) R({1})", Translation, Rotation);
         }
         /// <summary>
         /// XOR of the parts means a transform whose translation hash equals its rotation hash maps
@@ -87,40 +81,28 @@ namespace SelviZa.CloudWorx.Interface
         public CwRigidTxf Inverse()
         {
             CwQuat4D resultingRotation = Rotation.Inverse;
-            CwDouble3D temp1 = -Translation;
-            CwDouble3D resultingTranslation = resultingRotation * temp1;
-            CwRigidTxf result;
-            CwDouble3D p_translation = resultingTranslation;
-            CwQuat4D p_rotation = resultingRotation;
-            CwRigidTxf temp = new CwRigidTxf(p_translation, p_rotation);
-            result = temp;
-
-            return result;
+            CwDouble3D resultingTranslation = resultingRotation * -Translation;
+            return new CwRigidTxf(resultingTranslation, resultingRotation);
         }
 
         /// <summary>
         /// Transform from one object space to another
         /// </summary>
         /// <param name="p_point">point to transform</param>
-        /// <returns>transorm point/vector</returns>
+        /// <returns>transformed point/vector</returns>
         public CwDouble3D Transform(CwDouble3D p_point)
         {
-            CwDouble3D temp = Rotation * p_point;
-            CwDouble3D result = temp + Translation;
-
-            return result;
+            return Rotation * p_point + Translation;
         }
 
         /// <summary>
         /// Transform the given vector by the rigid body rotation only
         /// </summary>
         /// <param name="p_vector">vector to transform</param>
-        /// <returns>transorm point/vector</returns>
+        /// <returns>transformed point/vector</returns>
         public CwDouble3D Rotate(CwDouble3D p_vector)
         {
-            CwDouble3D result = Rotation * p_vector;
-
-            return result;
+            return Rotation * p_vector;
         }
 
 
@@ -142,7 +124,7 @@ namespace SelviZa.CloudWorx.Interface
         [return: MarshalAs(UnmanagedType.U1)]
         public static Boolean operator ==(CwRigidTxf p_a, CwRigidTxf p_b)
         {
-            return (p_a.Translation == p_b.Translation && p_a.Rotation == p_b.Rotation) ? true : false;
+            return p_a.Translation == p_b.Translation && p_a.Rotation == p_b.Rotation;
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
@@ -155,7 +137,6 @@ namespace SelviZa.CloudWorx.Interface
         public static Boolean operator <(CwRigidTxf p_a, CwRigidTxf p_b)
         {
             return Compare(p_a, p_b) == -1;
-
         }
 
         [return: MarshalAs(UnmanagedType.U1)]
@@ -169,13 +150,9 @@ namespace SelviZa.CloudWorx.Interface
         /// </summary>
         public static CwRigidTxf operator *(CwRigidTxf p_a, CwRigidTxf p_b)
         {
-            CwRigidTxf result;
-            CwDouble3D p_translation = (p_a.Rotation * p_b.Translation) + p_a.Translation;
-            CwQuat4D p_rotation = p_a.Rotation * p_b.Rotation;
-            CwRigidTxf temp = new CwRigidTxf(p_translation, p_rotation);
-            result = temp;
-
-            return result;
+            CwDouble3D translation = (p_a.Rotation * p_b.Translation) + p_a.Translation;
+            CwQuat4D rotation = p_a.Rotation * p_b.Rotation;
+            return new CwRigidTxf(translation, rotation);
         }
     }
 }
