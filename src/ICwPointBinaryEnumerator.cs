@@ -36,10 +36,10 @@ namespace SelviZa.CloudWorx.Interface
 			get
 			{
 
-				CwByteArray* command = Module1.atr((CwPointBinaryEnumerator*)Get());
+				CwByteArray* record = Module1.atr((CwPointBinaryEnumerator*)Get());
 				// The length comes from the native array itself, not from RecordSize.
-				ulong size = Module1.uo((CwArray*)command);
-				byte[] result = Module1.li(Module1.uq(command), size);
+				ulong size = Module1.uo((CwArray*)record);
+				byte[] result = Module1.li(Module1.uq(record), size);
 				// Keeps the wrapper alive until the copy has finished reading native memory.
 				GC.KeepAlive(this);
 				return result;

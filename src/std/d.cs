@@ -161,15 +161,15 @@ namespace d
         public override string ToString()
         {
             object[] args = new object[4];
-            string str = (this.InnerException != null) ? this.InnerException.ToString() : string.Empty;
-            string str2 = (this.NestedException != null) ? this.NestedException.ToString() : string.Empty;
+            string primary = (this.InnerException != null) ? this.InnerException.ToString() : string.Empty;
+            string nested = (this.NestedException != null) ? this.NestedException.ToString() : string.Empty;
             args[0] = base.GetType();
             args[1] = (base.Message != null) ? base.Message : string.Empty;
-            args[2] = (str != null) ? str : string.Empty;
-            args[3] = (str2 != null) ? str2 : string.Empty;
-            string str3 = string.Format("\n{0}: {1}\n--- Start of primary exception ---\n{2}\n--- End of primary exception ---\n\n--- Start of nested exception ---\n{3}\n--- End of nested exception ---\n", args);
+            args[2] = (primary != null) ? primary : string.Empty;
+            args[3] = (nested != null) ? nested : string.Empty;
+            string text = string.Format(formatString, args);
             GC.KeepAlive(this);
-            return str3;
+            return text;
         }
 
         [SecurityCritical]
